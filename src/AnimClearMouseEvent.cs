@@ -1,0 +1,9 @@
+/// <summary>
+/// Clears the animation at the mouse.
+/// </summary>
+public class AnimClearMouseEvent : GameEvent
+{
+   public AnimClearMouseEvent()
+   {
+   }
+}

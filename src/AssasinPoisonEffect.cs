@@ -1,0 +1,7 @@
+public class AssasinPoisonEffect : AppliedEffect
+{
+   public AssasinPoisonEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,7 @@
+public class BlessStrikeEffect : AppliedEffect
+{
+   public BlessStrikeEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,7 @@
+public class BloodlessEffect : AppliedEffect
+{
+   public BloodlessEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

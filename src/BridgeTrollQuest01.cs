@@ -1,0 +1,3 @@
+public class BridgeTrollQuest01 : QuestBase
+{
+}

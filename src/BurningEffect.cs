@@ -1,0 +1,7 @@
+public class BurningEffect : AppliedEffect
+{
+   public BurningEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

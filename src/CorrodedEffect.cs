@@ -1,0 +1,7 @@
+public class CorrodedEffect : AppliedEffect
+{
+   public CorrodedEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

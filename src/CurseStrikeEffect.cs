@@ -1,0 +1,7 @@
+public class CurseStrikeEffect : AppliedEffect
+{
+   public CurseStrikeEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,7 @@
+public class CursedEffect : AppliedEffect
+{
+   public CursedEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

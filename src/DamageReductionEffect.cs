@@ -1,0 +1,7 @@
+public class DamageReductionEffect : AppliedEffect
+{
+   public DamageReductionEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,7 @@
+public class DeathProtectionEffect : AppliedEffect
+{
+   public DeathProtectionEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

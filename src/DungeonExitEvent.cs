@@ -1,0 +1,9 @@
+/// <summary>
+/// The player leaves the dungeon.
+/// </summary>
+public class DungeonExitEvent : GameEvent
+{
+   public DungeonExitEvent()
+   {
+   }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The explorers' guild panel.
+/// </summary>
+public class ExplorerPanel : InfoPanelBase
+{
+}

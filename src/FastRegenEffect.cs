@@ -1,0 +1,7 @@
+public class FastRegenEffect : AppliedEffect
+{
+   public FastRegenEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,7 @@
+public class FirstStrikeEffect : AppliedEffect
+{
+   public FirstStrikeEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A spell glyph. The fight simulation only passes it on.
+/// </summary>
+public class GlyphItem
+{
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Starts a run with the choices made.
+/// </summary>
+public class GoPlayEvent : GameEvent
+{
+   public GoPlayEvent()
+   {
+   }
+}

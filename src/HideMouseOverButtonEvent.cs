@@ -1,0 +1,9 @@
+/// <summary>
+/// Hides the tooltip.
+/// </summary>
+public class HideMouseOverButtonEvent : GameEvent
+{
+   public HideMouseOverButtonEvent()
+   {
+   }
+}

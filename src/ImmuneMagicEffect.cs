@@ -1,0 +1,7 @@
+public class ImmuneMagicEffect : AppliedEffect
+{
+   public ImmuneMagicEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,7 @@
+public class ImmunePhysicalEffect : AppliedEffect
+{
+   public ImmunePhysicalEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

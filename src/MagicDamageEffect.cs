@@ -1,0 +1,7 @@
+public class MagicDamageEffect : AppliedEffect
+{
+   public MagicDamageEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

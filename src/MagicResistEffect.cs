@@ -1,0 +1,9 @@
+public class MagicResistEffect : AppliedEffect
+{
+   public int resistancePercentage;
+   
+   public MagicResistEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,7 @@
+public class MightEffect : AppliedEffect
+{
+   public MightEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,7 @@
+public class OnceOffFirstStrikeEffect : AppliedEffect
+{
+   public OnceOffFirstStrikeEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,4 @@
+public enum ParticleShaderEnum
+{
+   alpha_blended,
+}

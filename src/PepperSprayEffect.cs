@@ -1,0 +1,7 @@
+public class PepperSprayEffect : AppliedEffect
+{
+   public PepperSprayEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,7 @@
+public class PhysicalPierceEffect : AppliedEffect
+{
+   public PhysicalPierceEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

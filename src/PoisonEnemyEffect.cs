@@ -1,0 +1,7 @@
+public class PoisonEnemyEffect : AppliedEffect
+{
+   public PoisonEnemyEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,7 @@
+public class PriestGoodGollyEffect : AppliedEffect
+{
+   public PriestGoodGollyEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A puzzle the explorers' guild offers.
+/// </summary>
+public class PuzzleBase
+{
+}

@@ -1,0 +1,7 @@
+public class SlowStrikeEffect : AppliedEffect
+{
+   public SlowStrikeEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

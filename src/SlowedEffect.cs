@@ -1,0 +1,7 @@
+public class SlowedEffect : AppliedEffect
+{
+   public SlowedEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,5 @@
+public enum SpeechBubbleType
+{
+   speech,
+   game_event,
+}

@@ -1,0 +1,7 @@
+public class SpellPierceEffect : AppliedEffect
+{
+   public SpellPierceEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,7 @@
+public class TrophyHeadItem : MonsterHeadItem
+{
+   public TrophyHeadItem()
+      : base(TextManager.getTextManager().GetText("InvItemName_TrophyHead"))
+   {
+   }
+}

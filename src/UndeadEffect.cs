@@ -1,0 +1,7 @@
+public class UndeadEffect : AppliedEffect
+{
+   public UndeadEffect(EffectManager _effectManager)
+      : base(_effectManager)
+   {
+   }
+}

@@ -1,0 +1,3 @@
+public class WitchQuest06 : QuestBase
+{
+}

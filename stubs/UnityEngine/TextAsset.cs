@@ -1,0 +1,13 @@
+// Stand-in for the Unity engine's TextAsset.
+namespace UnityEngine
+{
+   public class TextAsset : Object
+   {
+      public string text { get; private set; }
+      
+      public TextAsset(string _text)
+      {
+         text = _text;
+      }
+   }
+}
