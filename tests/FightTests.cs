@@ -3,6 +3,11 @@ using Xunit;
 
 public class FightTests
 {
+   public FightTests()
+   {
+      TestGame.Start();
+   }
+   
    static PlayerObject Player(int _level, params AppliedEffect[] _effects)
    {
       PlayerObject player = new PlayerObject(new RaceHuman(), new ClassTutorialFighter());

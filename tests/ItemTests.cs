@@ -47,6 +47,7 @@ public class ItemTests
    [InlineData(1, true, false, "30 poison (999)")]
    public void PoisonTicksFollowLevelBurningAndFastRegen(int _level, bool _burning, bool _fastRegen, string _shortDescription)
    {
+      TestGame.Start();
       EnemyBase enemy = new BramblePlant(_level);
       if (_burning)
       {
