@@ -21,7 +21,7 @@ public class ChallengeRewardHandler : GameEventHandler
    public virtual void ProcessGameEvent(DungeonExitEvent _event)
    {
       // Pays only if the quest is not yet recorded in QuestData, it is the class quest at index 1,
-      // and a victory happened.
+      // and a victory happened since the last exit.
       if (InfoCarrier.GetInfoCarrier().QuestData.Contains(InfoCarrier.GetInfoCarrier().ActiveQuest) == false
          && GameManager.questManager.GetClassQuests(GameManager.player.Class.GetType())[1] == InfoCarrier.GetInfoCarrier().ActiveQuest.GetType()
          && victory == true)
@@ -32,5 +32,7 @@ public class ChallengeRewardHandler : GameEventHandler
          GameManager.player.Inventory.AddSlot(new InventorySlot(GameManager.player.Inventory, InventoryItemType.quest));
          GameManager.player.Inventory.AddItem(reward);
       }
+      
+      victory = false;
    }
 }

@@ -48,8 +48,7 @@ public class LayerSet : DDGameObject
    {
       layerList = new  List<Layer>();
       
-      // Always loads kingdomLayerSet, not layerFile.
-      TextAsset layerText = (TextAsset)Resources.Load("Layersets/kingdomLayerSet");
+      TextAsset layerText = (TextAsset)Resources.Load(layerFile);
       
       // Splits only on CRLF. A file with LF line endings becomes a single line and parsing fails.
       string[] lines = layerText.text.Split(new string[] {"\r\n"}, StringSplitOptions.None);

@@ -101,17 +101,18 @@ public class LayerToggleButton : ToggleButton
 
     public override void LookDisabled()
     {
-        // The disabled look reuses the hover layer and always clears the selection.
-        EventManager.AddEvent(new LayerFlagSetEvent(parentLayer, hoverFlags, true));
+        // The disabled look clears the selection, then shows the disabled layer.
         EventManager.AddEvent(new LayerFlagSetEvent(parentLayer, selectFlags, false));
+        EventManager.AddEvent(new LayerFlagSetEvent(parentLayer, disabledFlags, true));
         EventManager.AddEvent(new LayerSetUpdateEvent(parentLayer));
     }
 
     public override void LookEnabled()
     {
-        // The enabled look clears both hover and select, whatever toggledOn holds.
+        // The enabled look clears hover, select and disabled, whatever toggledOn holds.
         EventManager.AddEvent(new LayerFlagSetEvent(parentLayer, hoverFlags, false));
         EventManager.AddEvent(new LayerFlagSetEvent(parentLayer, selectFlags, false));
+        EventManager.AddEvent(new LayerFlagSetEvent(parentLayer, disabledFlags, false));
         EventManager.AddEvent(new LayerSetUpdateEvent(parentLayer));
     }
 }

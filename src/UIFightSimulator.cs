@@ -78,13 +78,13 @@ public class AttackInfoObject {
 		if(_player.Effects.CheckEffect(typeof(MagicDamageEffect))){
 			playerMagicAttack = true;
 			playerMagicAttackMod = true;
-			int enemyMagicCount = 1;
-			if(_enemy.Effects.GetEffectInstance(typeof(MagicDamageEffect)) != null){
-				enemyMagicCount = ((MagicDamageEffect)_enemy.Effects.GetEffectInstance(typeof(MagicDamageEffect))).EffectCount;
+			int playerMagicCount = 1;
+			if(_player.Effects.GetEffectInstance(typeof(MagicDamageEffect)) != null){
+				playerMagicCount = ((MagicDamageEffect)_player.Effects.GetEffectInstance(typeof(MagicDamageEffect))).EffectCount;
 			}
-			// Blessed strikes fall back to physical on the next attack unless the enemy has at
+			// Blessed strikes fall back to physical on the next attack unless the player has at
 			// least 2 magic damage stacks.
-			if(_player.Effects.CheckEffect(typeof(BlessStrikeEffect)) && enemyMagicCount < 2){
+			if(_player.Effects.CheckEffect(typeof(BlessStrikeEffect)) && playerMagicCount < 2){
 				playerMagicAttackMod = false;
 			}
 		}

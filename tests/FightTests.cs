@@ -60,7 +60,7 @@ public class FightTests
       Assert.True(attack.playerMagicAttack);
       Assert.False(new AttackInfoObject(attack).playerMagicAttack);
       
-      attack = new AttackInfoObject(Player(1, new MagicDamageEffect(null), new BlessStrikeEffect(null)), Enemy(1, Effects(new[] { typeof(MagicDamageEffect) }, 2)));
+      attack = new AttackInfoObject(Player(1, new MagicDamageEffect(null) { EffectCount = 2 }, new BlessStrikeEffect(null)), Enemy(1));
       Assert.True(new AttackInfoObject(attack).playerMagicAttack);
    }
    

@@ -60,21 +60,20 @@ public class KingdomTests
    }
    
    [Fact]
-   public void DisabledButtonLooksHoveredAndUnselectedAndEnablingClearsBoth()
+   public void DisabledButtonShowsItsDisabledLayerAndEnablingClearsIt()
    {
       GameManager game = TestGame.Start();
       ButtonBase church = Button("Church");
-      church.MouseDown();
-      church.MouseOut();
-      game.Update();
       
+      // The kingdom's buttons are given their select flags as their disabled flags.
       church.Enabled = false;
       game.Update();
-      Assert.Equal(new[] { "Layer_Background", "Layer_Intro", "Layer_ChurchH" }, TestGame.VisibleLayers());
+      Assert.Equal(new[] { "Layer_Background", "Layer_Intro", "Layer_ChurchS" }, TestGame.VisibleLayers());
       
+      church.MouseOver();
       church.MouseOut();
       game.Update();
-      Assert.Equal(new[] { "Layer_Background", "Layer_Intro", "Layer_ChurchH" }, TestGame.VisibleLayers());
+      Assert.Equal(new[] { "Layer_Background", "Layer_Intro", "Layer_ChurchS" }, TestGame.VisibleLayers());
       
       church.Enabled = true;
       game.Update();

@@ -135,6 +135,10 @@ public class QuestTests
       Assert.Equal(5, GameManager.player.Inventory.Slots.Count);
       Assert.Same(quest.RewardItem, GameManager.player.Inventory.Slots[0].item);
       
+      EventManager.AddEvent(new DungeonExitEvent());
+      game.Update();
+      Assert.Equal(5, GameManager.player.Inventory.Slots.Count);
+      
       InfoCarrier.GetInfoCarrier().QuestData.Add(quest);
       TestGame.Play(game, new DesertDragonDungeon(), false, typeof(RaceDwarf), typeof(ClassCrusader));
       EventManager.AddEvent(new DungeonVictoryEvent());
