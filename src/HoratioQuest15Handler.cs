@@ -73,7 +73,7 @@ public class HoratioQuest15Handler : QuestHandlerBase
             return;
 
         GridPos summonPos = GameManager.gridManager.CurrentGrid.GetRandomNearbyClearGridPos(new GridPos(GameManager.player.GridPosX, GameManager.player.GridPosY), true);
-        SpeechBubblePanel.CreateNew(TextManager.getTextManager().GetText("EnemyBossSpeech_HoratioVisit00") , (SpriteBase)null, ImageAlign.left,new Vector2(GameManager.player.GridPosX + 0.5f + GameManager.gridManager.CurrentGrid.transform.position.x, GameManager.player.GridPosY + 0.5f + GameManager.gridManager.CurrentGrid.transform.position.y), SpeechBubbleAlign.none, SpeechBubbleType.game_event);
+        SpeechBubblePanel.CreateNew(TextManager.getTextManager().GetText("EnemyBossSpeech_HoratioVisit00") , null, ImageAlign.left,new Vector2(GameManager.player.GridPosX + 0.5f + GameManager.gridManager.CurrentGrid.transform.position.x, GameManager.player.GridPosY + 0.5f + GameManager.gridManager.CurrentGrid.transform.position.y), SpeechBubbleAlign.none, SpeechBubbleType.game_event);
         EventManager.AddEvent(new EnemySpawnEvent(typeof(HoratioVisit03), 10, GameManager.gridManager.CurrentGrid, summonPos, null));
 
     }

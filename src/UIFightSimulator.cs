@@ -80,7 +80,7 @@ public class AttackInfoObject {
 			playerMagicAttackMod = true;
 			int playerMagicCount = 1;
 			if(_player.Effects.GetEffectInstance(typeof(MagicDamageEffect)) != null){
-				playerMagicCount = ((MagicDamageEffect)_player.Effects.GetEffectInstance(typeof(MagicDamageEffect))).EffectCount;
+				playerMagicCount = _player.Effects.GetEffectInstance(typeof(MagicDamageEffect)).EffectCount;
 			}
 			// Blessed strikes fall back to physical on the next attack unless the player has at
 			// least 2 magic damage stacks.
@@ -96,7 +96,7 @@ public class AttackInfoObject {
         if(_enemy.Effects.CheckEffect(typeof(CorrodedEffect))){
             playerExtraDamage = 1;
             if(_enemy.Effects.GetEffectInstance(typeof(CorrodedEffect)) != null){
-                playerExtraDamage = ((CorrodedEffect)_enemy.Effects.GetEffectInstance(typeof(CorrodedEffect))).EffectCount;
+                playerExtraDamage = _enemy.Effects.GetEffectInstance(typeof(CorrodedEffect)).EffectCount;
             }
         }
         enemyBaseDamage = _enemy.Damage;
@@ -105,7 +105,7 @@ public class AttackInfoObject {
         if(_player.Effects.CheckEffect(typeof(CorrodedEffect))){
             enemyExtraDamage = 1;
             if(_player.Effects.GetEffectInstance(typeof(CorrodedEffect)) != null){
-                enemyExtraDamage = ((CorrodedEffect)_player.Effects.GetEffectInstance(typeof(CorrodedEffect))).EffectCount;
+                enemyExtraDamage = _player.Effects.GetEffectInstance(typeof(CorrodedEffect)).EffectCount;
             }
         }
         playerBaseDamageMod = 0;
@@ -154,7 +154,7 @@ public class AttackInfoObject {
         if(_enemy.Effects.CheckEffect(typeof(DeathProtectionEffect))){
             enemyDeathProtectionStacks = 1;
             if(_enemy.Effects.GetEffectInstance(typeof(DeathProtectionEffect)) != null){
-                enemyDeathProtectionStacks = ((DeathProtectionEffect)_enemy.Effects.GetEffectInstance(typeof(DeathProtectionEffect))).EffectCount;
+                enemyDeathProtectionStacks = _enemy.Effects.GetEffectInstance(typeof(DeathProtectionEffect)).EffectCount;
             }
         }
         playerDeathProtectionStacksMod = 0;
@@ -163,7 +163,7 @@ public class AttackInfoObject {
         if(_player.Effects.CheckEffect(typeof(DamageReductionEffect))){
             playerDamageReduction = 1;
             if(_player.Effects.GetEffectInstance(typeof(DamageReductionEffect)) != null){
-                playerDamageReduction = ((DamageReductionEffect)_player.Effects.GetEffectInstance(typeof(DamageReductionEffect))).EffectCount;
+                playerDamageReduction = _player.Effects.GetEffectInstance(typeof(DamageReductionEffect)).EffectCount;
             }
         }
         // effects for player
@@ -193,7 +193,7 @@ public class AttackInfoObject {
 		if(_enemy.Effects.CheckEffect(typeof(BurningEffect))){
 			enemyBurningStacks = 1;
 			if(_enemy.Effects.GetEffectInstance(typeof(BurningEffect)) != null){
-				enemyBurningStacks = ((BurningEffect)_enemy.Effects.GetEffectInstance(typeof(BurningEffect))).EffectCount;
+				enemyBurningStacks = _enemy.Effects.GetEffectInstance(typeof(BurningEffect)).EffectCount;
 			}
 		}
     }
