@@ -20,8 +20,7 @@ public class FlagsBase
     /// </summary>
     public FlagsBase(FlagsBase _copyFlags)
     {
-        int[] copyInts = _copyFlags.flags.ToArray();
-        flags = new List<int>(copyInts);
+        flags = new List<int>(_copyFlags.flags);
     }
 
     public int Count

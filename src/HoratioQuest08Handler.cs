@@ -31,9 +31,6 @@ public class HoratioQuest08Handler : QuestHandlerBase
    
    public virtual void ProcessGameEvent(HoratioVisitEvent _event)
    {
-      // level is not used here.
-      GridLevel level = _event.actor.ParentLevel;
-      
       List<ButtonBase> buttonList = new List<ButtonBase>();
       
       string rewardLine1 = string.Empty;

@@ -31,8 +31,6 @@ public class HoratioQuest12Handler : QuestHandlerBase
    
    public virtual void ProcessGameEvent(HoratioVisitEvent _event)
    {
-      GridLevel level = _event.actor.ParentLevel;
-      
       List<ButtonBase> buttonList = new List<ButtonBase>();
       
       string rewardLine1 = string.Empty;

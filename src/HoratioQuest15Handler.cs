@@ -33,8 +33,6 @@ public class HoratioQuest15Handler : QuestHandlerBase
 
     public virtual void ProcessGameEvent(HoratioVisitEvent _event)
     {
-        GridLevel level = _event.actor.ParentLevel;
-        
         List<ButtonBase> buttonList = new List<ButtonBase>();
         
         string text = string.Empty;
