@@ -6,13 +6,13 @@ using System.Collections.Generic;
 /// </summary>
 public class ShearsClickHandler : ClickHandler
 {
-   protected InventoryItem wand;
+   protected InventoryItem shears;
    
-   public ShearsClickHandler(GameEventHandler _oldClickHandler, InventoryItem _wand)
+   public ShearsClickHandler(GameEventHandler _oldClickHandler, InventoryItem _shears)
    {
       oldClickHandler = _oldClickHandler;
       
-      wand = _wand;
+      shears = _shears;
       
       AnimBase headAnim = AnimBase.CreateNew(true);
       AnimParticles spriteAnim = AnimParticles.CreateNew("textures/particles/smokeparticle01",
